@@ -5,8 +5,8 @@ namespace talterix
 {
     public class MyDataGridView : DataGridView
     {
-        bool cw=false;
-        public bool ClasicDataGridViewMouseWheel { get { return cw; } set { cw = value; } }
+        bool classicMouseWheel=false;
+        public bool ClasicDataGridViewMouseWheel { get { return classicMouseWheel; } set { classicMouseWheel = value; } }
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Enter)
@@ -34,7 +34,7 @@ namespace talterix
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            if (cw)
+            if (classicMouseWheel)
             {
                 base.OnMouseWheel(e);
             }
